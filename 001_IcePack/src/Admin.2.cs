@@ -258,42 +258,4 @@ public interface _AdminOperationsNC {
     void shutdown();
     Ice.SliceChecksumDict getSliceChecksums();
 }
-
-/// <summary>
-/// Delegate used by the proxy to carry out each call with an explicit context.
-/// </summary>
-public interface _AdminDel : Ice._ObjectDel {
-    void addApplication(ApplicationDescriptor descriptor, Ice.Context __context);
-    void updateApplication(ApplicationDescriptor descriptor, Ice.Context __context);
-    string[] getAllApplicationNames(Ice.Context __context);
-    void removeApplication(string name, Ice.Context __context);
-    ApplicationDescriptor getApplicationDescriptor(string name, Ice.Context __context);
-    void addServer(ServerDescriptor server, Ice.Context __context);
-    void updateServer(ServerDescriptor server, Ice.Context __context);
-    void removeServer(string name, Ice.Context __context);
-    ServerDescriptor getServerDescriptor(string name, Ice.Context __context);
-    ServerState getServerState(string name, Ice.Context __context);
-    int getServerPid(string name, Ice.Context __context);
-    ServerActivation getServerActivation(string name, Ice.Context __context);
-    void setServerActivation(string name, ServerActivation mode, Ice.Context __context);
-    bool startServer(string name, Ice.Context __context);
-    void stopServer(string name, Ice.Context __context);
-    void sendSignal(string name, string signal, Ice.Context __context);
-    void writeMessage(string name, string message, int fd, Ice.Context __context);
-    string[] getAllServerNames(Ice.Context __context);
-    string getAdapterEndpoints(string id, Ice.Context __context);
-    string[] getAllAdapterIds(Ice.Context __context);
-    void addObject(Ice.ObjectPrx obj, Ice.Context __context);
-    void addObjectWithType(Ice.ObjectPrx obj, string type, Ice.Context __context);
-    void removeObject(Ice.Identity id, Ice.Context __context);
-    ObjectDescriptor getObjectDescriptor(Ice.Identity id, Ice.Context __context);
-    ObjectDescriptor[] getAllObjectDescriptors(string expr, Ice.Context __context);
-    bool pingNode(string name, Ice.Context __context);
-    void shutdownNode(string name, Ice.Context __context);
-    void removeNode(string name, Ice.Context __context);
-    string getNodeHostname(string name, Ice.Context __context);
-    string[] getAllNodeNames(Ice.Context __context);
-    void shutdown(Ice.Context __context);
-    Ice.SliceChecksumDict getSliceChecksums(Ice.Context __context);
-}
 }

@@ -20,6 +20,11 @@ public interface QueryPrx : Ice.ObjectPrx {
     Ice.ObjectPrx[] findAllObjectsWithType(string type, Ice.Context __context);
 }
 /// <summary>
+/// Servant-side view of the Query interface, which _QueryDisp implements.
+/// </summary>
+public interface Query : Ice.Object, _QueryOperations, _QueryOperationsNC {
+}
+/// <summary>
 /// Servant-side signatures, which _QueryDisp declares abstract.
 /// </summary>
 public interface _QueryOperations {

@@ -1,0 +1,65 @@
+namespace IcePack
+{
+
+    using System;
+
+    /// <summary>
+    /// No object adapter is registered under the id asked for.
+    /// </summary>
+    public class AdapterNotExistException : Ice.UserException
+    {
+        public AdapterNotExistException() : base(_dflt)
+        {
+        }
+
+        public AdapterNotExistException(string __m) : base(__m)
+        {
+        }
+
+        public AdapterNotExistException(System.Exception __ex) : base(_dflt, __ex)
+        {
+        }
+
+        public AdapterNotExistException(string __m, System.Exception __ex) : base(__m, __ex)
+        {
+        }
+
+        private static readonly string _dflt = "AdapterNotExistException";
+
+        public override void __write(IceInternal.BasicStream os__)
+        {
+            os__.writeString("::IcePack::AdapterNotExistException");
+            os__.startWriteSlice();
+            os__.endWriteSlice();
+        }
+
+        public override void __read(IceInternal.BasicStream is__, bool rid__)
+        {
+            if(rid__)
+            {
+                is__.readString();
+            }
+            is__.startReadSlice();
+            is__.endReadSlice();
+        }
+
+        public override void __write(Ice.OutputStream outS__)
+        {
+            Ice.MarshalException ex = new Ice.MarshalException();
+            ex.reason = "exception IcePack::AdapterNotExistException was not generated with stream support";
+            throw ex;
+        }
+
+        public override void __read(Ice.InputStream inS__, bool rid__)
+        {
+            Ice.MarshalException ex = new Ice.MarshalException();
+            ex.reason = "exception IcePack::AdapterNotExistException was not generated with stream support";
+            throw ex;
+        }
+
+        public override bool __usesClasses()
+        {
+            return true;
+        }
+    }
+}
