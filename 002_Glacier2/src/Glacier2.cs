@@ -40,6 +40,26 @@ public interface AdminPrx : Ice.ObjectPrx
     void shutdown(Ice.Context __context);
 }
 
+public interface Session : Ice.Object, _SessionOperations, _SessionOperationsNC
+{
+}
+
+public interface SessionManager : Ice.Object, _SessionManagerOperations, _SessionManagerOperationsNC
+{
+}
+
+public interface PermissionsVerifier : Ice.Object, _PermissionsVerifierOperations, _PermissionsVerifierOperationsNC
+{
+}
+
+public interface Router : Ice.Router, _RouterOperations, _RouterOperationsNC
+{
+}
+
+public interface Admin : Ice.Object, _AdminOperations, _AdminOperationsNC
+{
+}
+
 public interface _SessionOperations
 {
     void destroy(Ice.Current __current);
