@@ -124,6 +124,43 @@ namespace Tests
             }
         }
 
+        [Theory, InlineData(true), InlineData(false)]
+        public void RouterCreatesSessionsThroughVerifierAndManagerAndDestroysThem(bool remote)
+        {
+            using(Peers p = new Peers(remote))
+            {
+                PermissionsVerifierPrx v = PermissionsVerifierPrxHelper.uncheckedCast(p.adapter.add(new Verifier(), new Ice.Identity("verifier", "")));
+                SessionManagerPrx m = SessionManagerPrxHelper.uncheckedCast(p.adapter.add(new Manager(), new Ice.Identity("manager", "")));
+                RouterPrx r = RouterPrxHelper.checkedCast(p.add(new Services.RouterI(v, m, null), "Glacier2/router"));
+                SessionPrx s = r.createSession("alice", "secret");
+                s.ice_ping();
+                r.destroySession();
+                Assert.Throws<Ice.ObjectNotExistException>(() => s.ice_ping());
+                Assert.Throws<SessionNotExistException>(() => r.destroySession());
+                PermissionDeniedException ex = Assert.Throws<PermissionDeniedException>(() => r.createSession("alice", "guess"));
+                Assert.Equal("wrong password for alice", ex.reason);
+                Assert.Equal("no session for nobody", Assert.Throws<CannotCreateSessionException>(() => r.createSession("nobody", "secret")).reason);
+            }
+        }
+
+        [Theory, InlineData(true), InlineData(false)]
+        public void RouterAnswersItsProxiesUntilAdminShutsItDown(bool remote)
+        {
+            using(Peers p = new Peers(remote))
+            {
+                Ice.ObjectAdapter callbacks = p.server.createObjectAdapterWithEndpoints("Callbacks", "tcp -h 127.0.0.1 -p 0");
+                RouterPrx r = RouterPrxHelper.uncheckedCast(p.add(new Services.RouterI(null, null, callbacks), "Glacier2/router"));
+                Assert.Equal(r.ToString(), r.getClientProxy().ToString());
+                Assert.Equal(p.server.proxyToString(callbacks.createProxy(r.ice_getIdentity())), r.getServerProxy().ToString());
+                r.addProxy(r.getClientProxy());
+                AdminPrx admin = AdminPrxHelper.checkedCast(p.add(new Services.RouterAdminI(), "Glacier2/admin"));
+                Assert.Null(AdminPrxHelper.checkedCast(r));
+                admin.shutdown();
+                p.server.waitForShutdown();
+                Assert.Throws<Ice.ObjectNotExistException>(() => r.getClientProxy());
+            }
+        }
+
         [Fact]
         public void CallsToAStoppedServerFail()
         {

@@ -1,0 +1,78 @@
+// The one short example: a server communicator hosts the library user's own servants and the
+// stand-in servers; a second communicator calls them over TCP and prints what comes back.
+// Usage: dotnet run --project example [HOST [PORT]]   (default 127.0.0.1 and a free port)
+using System;
+using Glacier2;
+
+class Verifier : _PermissionsVerifierDisp
+{
+    public override bool checkPermissions(string userId, string password, out string reason, Ice.Current __current)
+    {
+        reason = password == "secret" ? "" : "wrong password for " + userId;
+        return password == "secret";
+    }
+}
+
+class SessionI : _SessionDisp
+{
+    public override void destroy(Ice.Current __current)
+    {
+        Console.WriteLine("session " + __current.id.name + " destroyed");
+        __current.adapter.remove(__current.id);
+    }
+}
+
+class Manager : _SessionManagerDisp
+{
+    public override SessionPrx create(string userId, Ice.Current __current)
+    {
+        return SessionPrxHelper.uncheckedCast(__current.adapter.add(new SessionI(), new Ice.Identity(userId, "session")));
+    }
+}
+
+static class Program
+{
+    static void Main(string[] args)
+    {
+        string host = args.Length > 0 ? args[0] : "127.0.0.1";
+        string port = args.Length > 1 ? args[1] : "0";
+        Ice.Communicator ic = Ice.Util.initialize();
+        Ice.Communicator client = Ice.Util.initialize();
+        try
+        {
+            Ice.ObjectAdapter adapter = ic.createObjectAdapterWithEndpoints("Example", "tcp -h " + host + " -p " + port);
+            adapter.activate();
+
+            // Glacier2: the user's PermissionsVerifier and SessionManager, called over TCP.
+            Ice.ObjectPrx v = adapter.add(new Verifier(), Ice.Util.stringToIdentity("verifier"));
+            Ice.ObjectPrx m = adapter.add(new Manager(), Ice.Util.stringToIdentity("manager"));
+            PermissionsVerifierPrx verifier = PermissionsVerifierPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(v)));
+            string reason;
+            Console.WriteLine("alice/secret allowed: " + verifier.checkPermissions("alice", "secret", out reason));
+            Console.WriteLine("alice/guess allowed: " + verifier.checkPermissions("alice", "guess", out reason) + " (" + reason + ")");
+            SessionManagerPrx manager = SessionManagerPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(m)));
+            SessionPrx session = manager.create("bob");
+            Console.WriteLine("session: " + client.proxyToString(session));
+            session.destroy();
+
+            // Glacier2: a session through the stand-in router, which asks the verifier and manager.
+            Ice.ObjectPrx r = adapter.add(new Services.RouterI(PermissionsVerifierPrxHelper.uncheckedCast(v), SessionManagerPrxHelper.uncheckedCast(m), null), Ice.Util.stringToIdentity("Glacier2/router"));
+            RouterPrx router = RouterPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(r)));
+            Console.WriteLine("router session: " + client.proxyToString(router.createSession("carol", "secret")));
+            router.destroySession();
+            try
+            {
+                router.createSession("carol", "guess");
+            }
+            catch(PermissionDeniedException ex)
+            {
+                Console.WriteLine("login refused: " + ex.reason);
+            }
+        }
+        finally
+        {
+            client.destroy();
+            ic.destroy();
+        }
+    }
+}
