@@ -33,7 +33,7 @@ public sealed class _QueryDelM : Ice._ObjectDelM, _QueryDel
                 {
                     throw;
                 }
-                catch(Ice.UserException __ex)
+                catch(Ice.UserException)
                 {
                 }
                 throw new Ice.UnknownUserException();
@@ -80,7 +80,7 @@ public sealed class _QueryDelM : Ice._ObjectDelM, _QueryDel
                 {
                     throw;
                 }
-                catch(Ice.UserException __ex)
+                catch(Ice.UserException)
                 {
                 }
                 throw new Ice.UnknownUserException();
@@ -127,7 +127,7 @@ public sealed class _QueryDelM : Ice._ObjectDelM, _QueryDel
                 {
                     throw;
                 }
-                catch(Ice.UserException __ex)
+                catch(Ice.UserException)
                 {
                 }
                 throw new Ice.UnknownUserException();
