@@ -68,6 +68,19 @@ static class Program
             {
                 Console.WriteLine("login refused: " + ex.reason);
             }
+            // IceStorm: the stand-in topic service; two topics, linked, then listed.
+            Ice.ObjectPrx tm = adapter.add(new Services.TopicManagerI(), Ice.Util.stringToIdentity("IceStorm/TopicManager"));
+            IceStorm.TopicManagerPrx topics = IceStorm.TopicManagerPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(tm)));
+            IceStorm.TopicPrx news = topics.create("news");
+            news.link(topics.create("sport"), 3);
+            foreach(System.Collections.DictionaryEntry e in topics.retrieveAll())
+            {
+                Console.WriteLine("topic " + e.Key + ": " + client.proxyToString((Ice.ObjectPrx)e.Value));
+            }
+            foreach(IceStorm.LinkInfo l in news.getLinkInfoSeq())
+            {
+                Console.WriteLine("news links to " + l.name + " at cost " + l.cost);
+            }
         }
         finally
         {
