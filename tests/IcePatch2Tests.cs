@@ -6,6 +6,7 @@ using System.Security.Cryptography;
 using System.Threading.Tasks;
 using IcePatch2;
 using Xunit;
+using FileInfo = IcePatch2.FileInfo;
 
 // The IcePatch2 jobs against the stand-in file server, over files the test writes in a temp dir.
 // Each [Theory] runs once over TCP (a second communicator) and once collocated.
@@ -24,8 +25,8 @@ public class IcePatch2Tests
             File.WriteAllText(Path.Combine(Dir, "a.txt"), "hello, file server");
             File.WriteAllBytes(Path.Combine(Dir, "sub", "b.bin"), Enumerable.Range(0, 3000).Select(i => (byte)(i % 7)).ToArray());
             Ice.ObjectAdapter a = Ic.createObjectAdapterWithEndpoints("IcePatch2", "tcp -h 127.0.0.1 -p 0");
-            Files = a.add(new Services.FileServer(Dir), new Ice.Identity("server", "IcePatch2"));
-            Admin = a.add(new Services.FileServerAdmin(), new Ice.Identity("admin", "IcePatch2"));
+            Files = a.add(new Services.FileServerI(Dir), new Ice.Identity("server", "IcePatch2"));
+            Admin = a.add(new Services.FileServerAdminI(), new Ice.Identity("admin", "IcePatch2"));
             a.activate();
         }
 

@@ -15,9 +15,9 @@ using System.Text;
 namespace Services
 {
 
-public sealed class FileServer : Ice.ObjectImpl, IcePatch2.FileServer
+public sealed class FileServerI : Ice.ObjectImpl, IcePatch2.FileServer
 {
-    public FileServer(string dir)
+    public FileServerI(string dir)
     {
         _dir = Path.GetFullPath(dir);
     }
@@ -93,17 +93,17 @@ public sealed class FileServer : Ice.ObjectImpl, IcePatch2.FileServer
         "::IcePatch2::FileServer"
     };
 
-    public override bool ice_isA(string s, Ice.Current __current)
+    public override bool ice_isA(string s)
     {
         return System.Array.IndexOf(__ids, s) >= 0;
     }
 
-    public override string[] ice_ids(Ice.Current __current)
+    public override string[] ice_ids()
     {
         return __ids;
     }
 
-    public override string ice_id(Ice.Current __current)
+    public override string ice_id()
     {
         return __ids[1];
     }
@@ -155,24 +155,8 @@ public sealed class FileServer : Ice.ObjectImpl, IcePatch2.FileServer
             }
         }
         }
-        return dispatchObject(this, inS, current);
-    }
-
-    // The Ice::Object operations, for both servants.
-    internal static IceInternal.DispatchStatus dispatchObject(Ice.Object obj, IceInternal.Incoming inS, Ice.Current current)
-    {
-        switch(current.operation)
-        {
-        case "ice_isA":
-            return Ice.ObjectImpl.___ice_isA(obj, inS, current);
-        case "ice_ping":
-            return Ice.ObjectImpl.___ice_ping(obj, inS, current);
-        case "ice_ids":
-            return Ice.ObjectImpl.___ice_ids(obj, inS, current);
-        case "ice_id":
-            return Ice.ObjectImpl.___ice_id(obj, inS, current);
-        }
-        return IceInternal.DispatchStatus.DispatchOperationNotExist;
+        // The Ice::Object operations.
+        return base.__dispatch(inS, current);
     }
 
     private IcePatch2.FileInfo[] scan()
@@ -207,7 +191,7 @@ public sealed class FileServer : Ice.ObjectImpl, IcePatch2.FileServer
 }
 
 // The file server's Admin: shutdown shuts down the communicator it is served on.
-public sealed class FileServerAdmin : Ice.ObjectImpl, IcePatch2.Admin
+public sealed class FileServerAdminI : Ice.ObjectImpl, IcePatch2.Admin
 {
     public void shutdown(Ice.Current __current)
     {
@@ -220,17 +204,17 @@ public sealed class FileServerAdmin : Ice.ObjectImpl, IcePatch2.Admin
         "::IcePatch2::Admin"
     };
 
-    public override bool ice_isA(string s, Ice.Current __current)
+    public override bool ice_isA(string s)
     {
         return System.Array.IndexOf(__ids, s) >= 0;
     }
 
-    public override string[] ice_ids(Ice.Current __current)
+    public override string[] ice_ids()
     {
         return __ids;
     }
 
-    public override string ice_id(Ice.Current __current)
+    public override string ice_id()
     {
         return __ids[1];
     }
@@ -242,7 +226,7 @@ public sealed class FileServerAdmin : Ice.ObjectImpl, IcePatch2.Admin
             shutdown(current);
             return IceInternal.DispatchStatus.DispatchOK;
         }
-        return FileServer.dispatchObject(this, inS, current);
+        return base.__dispatch(inS, current);
     }
 }
 
