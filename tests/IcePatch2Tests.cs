@@ -8,6 +8,8 @@ using IcePatch2;
 using Xunit;
 using FileInfo = IcePatch2.FileInfo;
 
+namespace Tests;
+
 // The IcePatch2 jobs against the stand-in file server, over files the test writes in a temp dir.
 // Each [Theory] runs once over TCP (a second communicator) and once collocated.
 public class IcePatch2Tests
