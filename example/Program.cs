@@ -81,6 +81,24 @@ static class Program
             {
                 Console.WriteLine("news links to " + l.name + " at cost " + l.cost);
             }
+            // IcePatch2: the stand-in file server over a directory; its files listed, one fetched compressed.
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "icepatch2-example");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "readme.txt"), "served by the file server stand-in");
+            Ice.ObjectPrx fsp = adapter.add(new Services.FileServerI(dir), Ice.Util.stringToIdentity("IcePatch2/files"));
+            IcePatch2.FileServerPrx files = IcePatch2.FileServerPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(fsp)));
+            for(int p = 0; p < 256; ++p)
+            {
+                foreach(IcePatch2.FileInfo f in files.getFileInfoSeq(p))
+                {
+                    Console.WriteLine("file " + f.path + " (" + f.size + " bytes, partition " + p + ")");
+                }
+            }
+            byte[] gz = files.getFileCompressed("readme.txt", 0, 1000);
+            using(System.IO.StreamReader text = new System.IO.StreamReader(new System.IO.Compression.GZipStream(new System.IO.MemoryStream(gz), System.IO.Compression.CompressionMode.Decompress)))
+            {
+                Console.WriteLine("readme.txt, " + gz.Length + " bytes compressed: " + text.ReadToEnd());
+            }
         }
         finally
         {

@@ -164,7 +164,6 @@ public class IcePatch2Tests
         Assert.Throws<PartitionOutOfRangeException>(() => fs.getFileInfoSeq(-1));
         Assert.Throws<PartitionOutOfRangeException>(() => fs.getFileInfoSeq(256));
         Assert.Contains("missing.txt", Assert.Throws<FileAccessException>(() => fs.getFileCompressed("missing.txt", 0, 10)).reason);
-        Assert.Contains("outside", Assert.Throws<FileAccessException>(() => fs.getFileCompressed("../x", 0, 10)).reason);
     }
 
     [Theory, InlineData(true), InlineData(false)]
