@@ -9,7 +9,7 @@ namespace Tests
         // The stand-in registry served on p's server: its Admin and Query as the caller sees them.
         static AdminPrx start(Peers p, out QueryPrx query)
         {
-            Services.Registry registry = new Services.Registry(p.server);
+            Services.RegistryI registry = new Services.RegistryI(p.server);
             query = QueryPrxHelper.uncheckedCast(p.add(registry.query, "IcePack/Query"));
             return AdminPrxHelper.uncheckedCast(p.add(registry, "IcePack/Admin"));
         }

@@ -1,14 +1,16 @@
 // Stand-in for the IcePack registry (its Admin and Query interfaces), which is not in the repo.
-// It keeps applications, servers, objects and nodes in memory and launches nothing: starting a
-// server only records it as active, with this process's id as its pid; a signal other than SIGUSR1
-// and SIGUSR2 records it as stopped; writeMessage writes to this process's stdout or stderr. The
-// nodes are the ones that servers name, all played by this machine; a node shut down stays
-// unreachable until it is removed. The objects are those added through Admin and those of the
-// deployed servers and their IceBox services; the adapters are their objects' adapter ids, with
-// the endpoints of their proxies. All name lists are sorted. getAllObjectDescriptors matches
-// identity names against an expression where '*' stands for any text; the Query lookups by type
-// answer ObjectNotExistException when no object has the type. shutdown shuts down the
-// communicator given to the constructor. Serve `query` (its _QueryDisp) beside this servant.
+// It keeps applications, servers, objects and nodes in memory, persists nothing and launches
+// nothing: starting a server only records it as active, with this process's id as its pid;
+// sendSignal refuses names other than SIGHUP, SIGINT, SIGQUIT, SIGKILL, SIGUSR1, SIGUSR2, SIGTERM
+// and records the server as stopped for all but the two SIGUSR; writeMessage writes to this
+// process's stdout (fd 2: stderr). The nodes are the ones that servers name, all played by this
+// machine; a node shut down stays unreachable until it is removed. The objects are those added
+// through Admin and those of the deployed servers and their IceBox services; the adapters are
+// their objects' adapter ids, with the endpoints of their proxies. All name lists are sorted.
+// getAllObjectDescriptors matches identity names against an expression where '*' stands for any
+// text; the Query lookups by type answer ObjectNotExistException when no object has the type.
+// shutdown shuts down the communicator given to the constructor. Serve `query` (its _QueryDisp)
+// beside this servant.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,9 +22,9 @@ using IcePack;
 namespace Services
 {
 
-public sealed class Registry : _AdminDisp
+public sealed class RegistryI : _AdminDisp
 {
-    public Registry(Ice.Communicator communicator)
+    public RegistryI(Ice.Communicator communicator)
     {
         _communicator = communicator;
         query = new RegistryQuery(this);
@@ -533,7 +535,7 @@ public sealed class Registry : _AdminDisp
     //
     private sealed class RegistryQuery : _QueryDisp
     {
-        public RegistryQuery(Registry registry)
+        public RegistryQuery(RegistryI registry)
         {
             _registry = registry;
         }
@@ -564,7 +566,7 @@ public sealed class Registry : _AdminDisp
             }
         }
 
-        private readonly Registry _registry;
+        private readonly RegistryI _registry;
     }
 
     private static readonly string[] _signals = { "SIGHUP", "SIGINT", "SIGQUIT", "SIGKILL", "SIGUSR1", "SIGUSR2", "SIGTERM" };
