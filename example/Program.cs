@@ -99,6 +99,24 @@ static class Program
             {
                 Console.WriteLine("readme.txt, " + gz.Length + " bytes compressed: " + text.ReadToEnd());
             }
+            // IcePack: the stand-in registry; an application deployed, listed, its object found through Query.
+            Services.RegistryI registry = new Services.RegistryI(ic);
+            IcePack.AdminPrx admin = IcePack.AdminPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(adapter.add(registry, Ice.Util.stringToIdentity("IcePack/Admin")))));
+            IcePack.QueryPrx query = IcePack.QueryPrxHelper.checkedCast(client.stringToProxy(ic.proxyToString(adapter.add(registry.query, Ice.Util.stringToIdentity("IcePack/Query")))));
+            IcePack.ObjectDescriptor obj = new IcePack.ObjectDescriptor();
+            obj.proxy = client.stringToProxy(ic.proxyToString(v));
+            obj.type = "::Glacier2::PermissionsVerifier";
+            obj.adapterId = "Example";
+            IcePack.ServerDescriptor server = new IcePack.ServerDescriptor();
+            server.name = "verifier-server";
+            server.node = "node1";
+            server.objects = new IcePack.ObjectDescriptor[] { obj };
+            IcePack.ApplicationDescriptor application = new IcePack.ApplicationDescriptor();
+            application.name = "demo";
+            application.servers = new IcePack.ServerDescriptor[] { server };
+            admin.addApplication(application);
+            Console.WriteLine("applications: " + string.Join(", ", admin.getAllApplicationNames()));
+            Console.WriteLine("found by type: " + client.proxyToString(query.findObjectByType("::Glacier2::PermissionsVerifier")));
         }
         finally
         {
