@@ -110,21 +110,6 @@ namespace IceInternal
             return v;
         }
 
-        public void writeLong(long v)
-        {
-            grow(8);
-            System.Buffers.Binary.BinaryPrimitives.WriteInt64LittleEndian(new System.Span<byte>(_buf, _len, 8), v);
-            _len += 8;
-        }
-
-        public long readLong()
-        {
-            need(8);
-            long v = System.Buffers.Binary.BinaryPrimitives.ReadInt64LittleEndian(new System.ReadOnlySpan<byte>(_buf, _pos, 8));
-            _pos += 8;
-            return v;
-        }
-
         /// <summary>
         /// One byte below 255, else 255 and an int.
         /// </summary>

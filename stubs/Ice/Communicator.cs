@@ -150,7 +150,6 @@ namespace Ice
     public sealed class ObjectAdapter
     {
         private readonly Communicator _communicator;
-        private readonly string _name;
         private readonly string _host;
         private readonly int _port;
         private readonly TcpListener _listener;
@@ -162,7 +161,6 @@ namespace Ice
         internal ObjectAdapter(Communicator communicator, string name, string endpoints)
         {
             _communicator = communicator;
-            _name = name;
             int port;
             IceInternal.Reference.parseEndpoint(endpoints, out _host, out port);
             IPAddress address;
@@ -173,11 +171,6 @@ namespace Ice
             _listener = new TcpListener(address, port);
             _listener.Start();
             _port = ((IPEndPoint)_listener.LocalEndpoint).Port;
-        }
-
-        public string getName()
-        {
-            return _name;
         }
 
         public Communicator getCommunicator()

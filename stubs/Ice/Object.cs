@@ -135,16 +135,6 @@ namespace Ice
             __is.startReadSlice();
             __is.endReadSlice();
         }
-
-        public virtual void __write(OutputStream __outS)
-        {
-            throw new MarshalException("no stream support");
-        }
-
-        public virtual void __read(InputStream __inS, bool __rid)
-        {
-            throw new MarshalException("no stream support");
-        }
     }
 
     public interface RouterPrx : ObjectPrx

@@ -15,10 +15,6 @@ namespace Ice
         ObjectPrx ice_newFacet(string facet);
 
         Identity ice_getIdentity();
-
-        string ice_getFacet();
-
-        Communicator ice_getCommunicator();
     }
 
     public class ObjectPrxHelperBase : ObjectPrx, System.IComparable
@@ -88,16 +84,6 @@ namespace Ice
         public Identity ice_getIdentity()
         {
             return _reference.identity;
-        }
-
-        public string ice_getFacet()
-        {
-            return _reference.facet;
-        }
-
-        public Communicator ice_getCommunicator()
-        {
-            return _reference.communicator;
         }
 
         public IceInternal.Reference __reference()
