@@ -139,6 +139,7 @@ namespace Tests
                 Assert.Throws<SessionNotExistException>(() => r.destroySession());
                 PermissionDeniedException ex = Assert.Throws<PermissionDeniedException>(() => r.createSession("alice", "guess"));
                 Assert.Equal("wrong password for alice", ex.reason);
+                Assert.False(new PermissionDeniedException().Equals(ex));
                 Assert.Equal("no session for nobody", Assert.Throws<CannotCreateSessionException>(() => r.createSession("nobody", "secret")).reason);
             }
         }

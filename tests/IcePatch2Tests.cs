@@ -99,6 +99,7 @@ public class IcePatch2Tests
             int partition = SHA1.HashData(File.ReadAllBytes(Path.Combine(s.Dir, path)))[0];
             FileInfo[] infos = fs.getFileInfoSeq(partition);
             AssertHolds(infos, s.Dir, path);
+            Assert.True(infos[0] == fs.getFileInfoSeq(partition)[0]);
             Assert.All(infos, i => Assert.Equal(partition, i.checksum[0]));
         }
     }

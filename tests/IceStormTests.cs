@@ -42,6 +42,11 @@ namespace Tests
                 TopicDict all = manager.retrieveAll();
                 Assert.Equal(new[] { "news", "sport" }, all.Keys.Cast<string>().OrderBy(k => k));
                 Assert.Equal("sport", all["sport"].getName());
+                TopicDict swapped = (TopicDict)all.Clone();
+                swapped["news"] = all["sport"];
+                swapped["sport"] = all["news"];
+                Assert.Equal("news", all["news"].getName());
+                Assert.False(swapped == all);
             }
         }
 
@@ -88,6 +93,11 @@ namespace Tests
                 qos["locale"] = "en";
                 news.subscribe(qos, subscriber);
                 Assert.Equal(qos, servant.subscription("news", subscriber));
+                QoS swapped = (QoS)qos.Clone();
+                swapped["retryCount"] = "en";
+                swapped["locale"] = "3";
+                Assert.Equal("3", qos["retryCount"]);
+                Assert.False(swapped == servant.subscription("news", subscriber));
                 news.unsubscribe(subscriber);
                 Assert.Null(servant.subscription("news", subscriber));
             }

@@ -108,7 +108,7 @@ namespace IcePack
 
         public override bool __usesClasses()
         {
-            return true;
+            return false;
         }
 
         public string reason;

@@ -59,7 +59,7 @@ namespace IcePack
 
         public override bool __usesClasses()
         {
-            return true;
+            return false;
         }
     }
 }

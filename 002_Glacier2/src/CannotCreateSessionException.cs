@@ -114,7 +114,7 @@ public class CannotCreateSessionException : Ice.UserException
 
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
     #endregion
 }

@@ -54,9 +54,7 @@ namespace Glacier2
                 // Comparing with a different type throws instead of returning false.
                 throw new System.ArgumentException("expected argument of type `PermissionDeniedException'", "rhs__");
             }
-            // Throws NullReferenceException if this reason is null and the other is not the same
-            // object.
-            if(!reason.Equals(r__.reason))
+            if(!object.Equals(reason, r__.reason))
             {
                 return false;
             }
@@ -127,7 +125,7 @@ namespace Glacier2
 
         public override bool __usesClasses()
         {
-            return true;
+            return false;
         }
 
         public string reason;

@@ -104,7 +104,7 @@ namespace Glacier2
 
         public override bool __usesClasses()
         {
-            return true;
+            return false;
         }
     }
 }

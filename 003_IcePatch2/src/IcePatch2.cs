@@ -24,7 +24,7 @@ public struct FileInfo
         }
         if(checksum != null)
         {
-            __h = 5 * __h + checksum.GetHashCode();
+            __h = 5 * __h + System.Collections.StructuralComparisons.StructuralEqualityComparer.GetHashCode(checksum);
         }
         __h = 5 * __h + size.GetHashCode();
         return __h;
@@ -59,7 +59,7 @@ public struct FileInfo
             if(__p.checksum != null)
                return false;
         }
-        else if(!checksum.Equals(__p.checksum))
+        else if(!System.Collections.StructuralComparisons.StructuralEqualityComparer.Equals(checksum, __p.checksum))
         {
             return false;
         }
@@ -264,7 +264,7 @@ public class PartitionOutOfRangeException : Ice.UserException
 
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
 
     private static readonly string _dflt = "PartitionOutOfRangeException";
@@ -318,7 +318,7 @@ public class FileAccessException : Ice.UserException
             throw new System.ArgumentException("expected argument of type `FileAccessException'", "__other");
         }
         FileAccessException __p = (FileAccessException)__other;
-        if(!reason.Equals(__p.reason))
+        if(!object.Equals(reason, __p.reason))
         {
             return false;
         }
@@ -381,7 +381,7 @@ public class FileAccessException : Ice.UserException
 
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
 
     private static readonly string _dflt = "FileAccessException";

@@ -206,7 +206,7 @@ public class LinkExists : Ice.UserException
     }
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
     #endregion
     private static readonly string _dflt = "LinkExists";
@@ -316,7 +316,7 @@ public class NoSuchLink : Ice.UserException
     }
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
     #endregion
     private static readonly string _dflt = "NoSuchLink";
@@ -426,7 +426,7 @@ public class TopicExists : Ice.UserException
     }
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
     #endregion
     private static readonly string _dflt = "TopicExists";
@@ -536,7 +536,7 @@ public class NoSuchTopic : Ice.UserException
     }
     public override bool __usesClasses()
     {
-        return true;
+        return false;
     }
     #endregion
     private static readonly string _dflt = "NoSuchTopic";

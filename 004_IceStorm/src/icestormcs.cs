@@ -122,7 +122,9 @@ namespace IceStorm
 
         public object Clone()
         {
-            return MemberwiseClone();
+            QoS __d = new QoS();
+            __d.AddRange(this);
+            return __d;
         }
 
         #endregion
@@ -185,11 +187,13 @@ namespace IceStorm
             
             string[] lhsValues = new string[Count];
             Values.CopyTo(lhsValues, 0);
-            // Values are sorted and compared as a separate list, independent of the sorted keys.
-            System.Array.Sort(lhsValues);
+            Keys.CopyTo(lhsKeys, 0);
+            // Values are sorted by their keys, so each is compared with the value of the same key.
+            System.Array.Sort(lhsKeys, lhsValues);
             string[] rhsValues = new string[((QoS)other).Count];
             ((QoS)other).Values.CopyTo(rhsValues, 0);
-            System.Array.Sort(rhsValues);
+            ((QoS)other).Keys.CopyTo(rhsKeys, 0);
+            System.Array.Sort(rhsKeys, rhsValues);
             
             for(i = 0; i < Count; ++i)
     	    {
@@ -342,7 +346,9 @@ namespace IceStorm
 
         public object Clone()
         {
-            return MemberwiseClone();
+            TopicDict __d = new TopicDict();
+            __d.AddRange(this);
+            return __d;
         }
 
         #endregion
@@ -400,10 +406,12 @@ namespace IceStorm
             
             TopicPrx[] lhsValues = new TopicPrx[Count];
             Values.CopyTo(lhsValues, 0);
-            System.Array.Sort(lhsValues);
+            Keys.CopyTo(lhsKeys, 0);
+            System.Array.Sort(lhsKeys, lhsValues);
             TopicPrx[] rhsValues = new TopicPrx[((TopicDict)other).Count];
             ((TopicDict)other).Values.CopyTo(rhsValues, 0);
-            System.Array.Sort(rhsValues);
+            ((TopicDict)other).Keys.CopyTo(rhsKeys, 0);
+            System.Array.Sort(rhsKeys, rhsValues);
             
             for(i = 0; i < Count; ++i)
     	    {
