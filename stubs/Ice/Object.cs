@@ -1,5 +1,5 @@
 // Stand-in for the RPC runtime that the four parts call (namespaces Ice and IceInternal): the
-// servant base and the Router interface that 002_Glacier2 extends. Written from the parts' callers;
+// servant base and the Router interface that Glacier2 extends. Written from the parts' callers;
 // not the original runtime.
 namespace Ice
 {
