@@ -108,10 +108,10 @@ public abstract class _SessionManagerDisp : Ice.ObjectImpl, SessionManager, _Ses
     }
 
     /// <summary>
-    /// Type ids, sorted ordinally so find can binary-search them; the most-derived id must stay at
-    /// index 0, since ice_id and ice_staticId return __ids[0].
+    /// Type ids, sorted under the invariant comparer so find can binary-search them; the
+    /// most-derived id must stay at index 0, since ice_id and ice_staticId return __ids[0].
     /// </summary>
-    public static string[] __ids =
+    public static new string[] __ids =
     {
         "::Glacier2::SessionManager",
         "::Ice::Object"
@@ -174,7 +174,7 @@ public abstract class _SessionManagerDisp : Ice.ObjectImpl, SessionManager, _Ses
         return __ids[0];
     }
 
-    public static string ice_staticId()
+    public static new string ice_staticId()
     {
         return __ids[0];
     }

@@ -9,7 +9,8 @@ namespace Glacier2
     public abstract class _PermissionsVerifierDisp : Ice.ObjectImpl, PermissionsVerifier
     {
         /// <summary>
-        /// Must stay in ordinal-sorted order, because ice_isA does a binary search over it.
+        /// Must stay sorted under the invariant comparer, because ice_isA does a binary search over
+        /// it.
         /// </summary>
         public static new string[] __ids =
         {

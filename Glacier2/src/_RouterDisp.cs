@@ -56,8 +56,8 @@ public abstract class _RouterDisp : Ice.ObjectImpl, Router
     #region Slice type-related members
 
     /// <summary>
-    /// Must stay sorted in ordinal order, because ice_isA binary-searches it; the first entry is
-    /// the most-derived type id returned by ice_id.
+    /// Must stay sorted under the invariant comparer, because ice_isA binary-searches it; the first
+    /// entry is the most-derived type id returned by ice_id.
     /// </summary>
     public static new string[] __ids =
     {

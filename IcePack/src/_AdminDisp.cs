@@ -12,9 +12,9 @@ using System.Collections;
 public abstract class _AdminDisp : Ice.ObjectImpl, Admin, _AdminOperations, _AdminOperationsNC
 {
     /// <summary>
-    /// Type ids reported by ice_ids and checked by ice_isA. The array must stay sorted in ordinal
-    /// order because ice_isA uses a binary search on it outside Mono, and ice_staticId reads index
-    /// 1, so "::IcePack::Admin" has to stay second.
+    /// Type ids reported by ice_ids and checked by ice_isA. The array must stay sorted under the
+    /// invariant comparer because ice_isA uses a binary search on it outside Mono, and ice_staticId
+    /// reads index 1, so "::IcePack::Admin" has to stay second.
     /// </summary>
     new public static string[] __ids =
     {

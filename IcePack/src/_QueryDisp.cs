@@ -204,7 +204,7 @@ namespace IcePack
         /// Kept in sorted order for the BinarySearch in ice_isA. Index 1 is this interface's own
         /// type id, which ice_id and ice_staticId return.
         /// </summary>
-        public static string[] __ids =
+        public static new string[] __ids =
         {
             "::Ice::Object",
             "::IcePack::Query"

@@ -7,10 +7,10 @@ namespace IceStorm
     public abstract class _TopicDisp : Ice.ObjectImpl, Topic
     {
         /// <summary>
-        /// The ids must stay in ordinal-sorted order because ice_isA binary-searches them; index 1
-        /// is this type's own id, returned by ice_id and ice_staticId.
+        /// The ids must stay sorted under the invariant comparer because ice_isA binary-searches them;
+        /// index 1 is this type's own id, returned by ice_id and ice_staticId.
         /// </summary>
-        public static string[] __ids = { "::Ice::Object", "::IceStorm::Topic" };
+        public static new string[] __ids = { "::Ice::Object", "::IceStorm::Topic" };
         public abstract string getName(Ice.Current __current);
         public string getName()
         {
@@ -261,8 +261,8 @@ namespace IceStorm
         }
         
         /// <summary>
-        /// Operation names in ordinal-sorted order; the switch in __dispatch uses these indices, so
-        /// adding or reordering a name means renumbering every case.
+        /// Operation names sorted under the invariant comparer; the switch in __dispatch uses these
+        /// indices, so adding or reordering a name means renumbering every case.
         /// </summary>
         private static string[] __all =
         {
@@ -381,7 +381,7 @@ namespace IceStorm
         /// <summary>
         /// Must stay sorted for the binary search in ice_isA; index 1 is this type's own id.
         /// </summary>
-        public static string[] __ids = { "::Ice::Object", "::IceStorm::TopicManager" };
+        public static new string[] __ids = { "::Ice::Object", "::IceStorm::TopicManager" };
         public abstract TopicPrx create(string name, Ice.Current __current);
         public TopicPrx create(string name)
         {
