@@ -88,7 +88,7 @@ public class CannotCreateSessionException : Ice.UserException
         // stream.
         if(__rid)
         {
-            string myId = __is.readString();
+            __is.readString();
         }
         __is.startReadSlice();
         reason = __is.readString();

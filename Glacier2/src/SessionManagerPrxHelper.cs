@@ -21,9 +21,9 @@ public sealed class SessionManagerPrxHelper : Ice.ObjectPrxHelperBase, SessionMa
                 // create returns a value, so a oneway or datagram proxy is rejected before the
                 // call is sent.
                 __checkTwowayOnly("create");
-                Ice._ObjectDel del = __getDelegate();
-                _SessionManagerDel del_ = (_SessionManagerDel)del;
-                return del_.create(userId, context);
+                Ice._ObjectDel delBase = __getDelegate();
+                _SessionManagerDel del = (_SessionManagerDel)delBase;
+                return del.create(userId, context);
             }
             catch(IceInternal.NonRepeatable nr)
             {

@@ -29,8 +29,7 @@ namespace Glacier2
         /// </summary>
         public override int GetHashCode()
         {
-            int h_ = 0;
-            return h_;
+            return 0;
         }
 
         public override bool Equals(object rhs__)
@@ -43,8 +42,7 @@ namespace Glacier2
             {
                 return true;
             }
-            SessionNotExistException r__ = rhs__ as SessionNotExistException;
-            if(r__ == null)
+            if(!(rhs__ is SessionNotExistException))
             {
                 // Comparing with a different type throws rather than returning false.
                 throw new System.ArgumentException("expected argument of type `SessionNotExistException'", "rhs__");

@@ -19,9 +19,9 @@ public sealed class SessionPrxHelper : Ice.ObjectPrxHelperBase, SessionPrx
         {
             try
             {
-                Ice._ObjectDel del = __getDelegate();
-                _SessionDel del_ = (_SessionDel)del;
-                del_.destroy(context);
+                Ice._ObjectDel delBase = __getDelegate();
+                _SessionDel del = (_SessionDel)delBase;
+                del.destroy(context);
                 return;
             }
             catch(IceInternal.NonRepeatable nr)

@@ -102,9 +102,9 @@ namespace Glacier2
             string password;
             userId = __is.readString();
             password = __is.readString();
-            string reason_;
-            bool __ret = __obj.checkPermissions(userId, password, out reason_, __current);
-            __os.writeString(reason_);
+            string reason;
+            bool __ret = __obj.checkPermissions(userId, password, out reason, __current);
+            __os.writeString(reason);
             __os.writeBool(__ret);
             return IceInternal.DispatchStatus.DispatchOK;
         }
