@@ -134,7 +134,7 @@ namespace IcePack
                         // it.
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     // Any user exception this operation does not declare ends up here, so callers
@@ -188,7 +188,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -236,7 +236,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -283,7 +283,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -334,7 +334,7 @@ namespace IcePack
                         // endpoints.
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -586,7 +586,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -653,7 +653,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -707,7 +707,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -767,7 +767,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -823,7 +823,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -887,7 +887,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -943,7 +943,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1032,7 +1032,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1085,7 +1085,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1129,7 +1129,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1172,7 +1172,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1219,7 +1219,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1273,7 +1273,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1324,7 +1324,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1396,7 +1396,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1444,7 +1444,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1500,7 +1500,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1547,7 +1547,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1596,7 +1596,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();
@@ -1648,7 +1648,7 @@ namespace IcePack
                     {
                         throw;
                     }
-                    catch (Ice.UserException __ex)
+                    catch (Ice.UserException)
                     {
                     }
                     throw new Ice.UnknownUserException();

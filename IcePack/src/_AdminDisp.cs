@@ -857,12 +857,11 @@ public abstract class _AdminDisp : Ice.ObjectImpl, Admin, _AdminOperations, _Adm
         }
         else
         {
-            // The count is written before the elements. Each element is written in place, so a
-            // null element throws partway through the reply.
+            // The count is written before the elements. Each element is written in place.
             __os.writeSize(__ret.Length);
-            for(int ___i110 = 0; ___i110 < __ret.Length; ___i110++)
+            for(int ___i0 = 0; ___i0 < __ret.Length; ___i0++)
             {
-                __ret[___i110].__write(__os);
+                __ret[___i0].__write(__os);
             }
         }
         return IceInternal.DispatchStatus.DispatchOK;
