@@ -185,8 +185,7 @@ public class PartitionOutOfRangeException : Ice.UserException
     /// </summary>
     public override int GetHashCode()
     {
-        int __h = 0;
-        return __h;
+        return 0;
     }
 
     public override bool Equals(object __other)
@@ -449,14 +448,13 @@ public sealed class FileServerPrxHelper : Ice.ObjectPrxHelperBase, FileServerPrx
         int __cnt = 0;
         while(true)
         {
-            Ice._ObjectDel __delBase = null;
             try
             {
                 // The call needs a reply, so the check is done before any delegate is fetched.
                 __checkTwowayOnly("getChecksum");
                 // The delegate is obtained inside the try, so a failure to get one also goes
                 // through retry handling.
-                __delBase = __getDelegate();
+                Ice._ObjectDel __delBase = __getDelegate();
                 _FileServerDel __del = (_FileServerDel)__delBase;
                 return __del.getChecksum(__context);
             }
@@ -481,11 +479,10 @@ public sealed class FileServerPrxHelper : Ice.ObjectPrxHelperBase, FileServerPrx
         int __cnt = 0;
         while(true)
         {
-            Ice._ObjectDel __delBase = null;
             try
             {
                 __checkTwowayOnly("getChecksumSeq");
-                __delBase = __getDelegate();
+                Ice._ObjectDel __delBase = __getDelegate();
                 _FileServerDel __del = (_FileServerDel)__delBase;
                 return __del.getChecksumSeq(__context);
             }
@@ -513,11 +510,10 @@ public sealed class FileServerPrxHelper : Ice.ObjectPrxHelperBase, FileServerPrx
         int __cnt = 0;
         while(true)
         {
-            Ice._ObjectDel __delBase = null;
             try
             {
                 __checkTwowayOnly("getFileCompressed");
-                __delBase = __getDelegate();
+                Ice._ObjectDel __delBase = __getDelegate();
                 _FileServerDel __del = (_FileServerDel)__delBase;
                 return __del.getFileCompressed(path, pos, num, __context);
             }
@@ -546,11 +542,10 @@ public sealed class FileServerPrxHelper : Ice.ObjectPrxHelperBase, FileServerPrx
         int __cnt = 0;
         while(true)
         {
-            Ice._ObjectDel __delBase = null;
             try
             {
                 __checkTwowayOnly("getFileInfoSeq");
-                __delBase = __getDelegate();
+                Ice._ObjectDel __delBase = __getDelegate();
                 _FileServerDel __del = (_FileServerDel)__delBase;
                 return __del.getFileInfoSeq(partition, __context);
             }
@@ -576,7 +571,7 @@ public sealed class FileServerPrxHelper : Ice.ObjectPrxHelperBase, FileServerPrx
     /// </summary>
     public void getFileCompressed_async(AMI_FileServer_getFileCompressed __cb, string path, int pos, int num, Ice.Context __ctx)
     {
-        __checkTwowayOnly("FileServer");
+        __checkTwowayOnly("getFileCompressed");
         __cb.__invoke(this, __cb, path, pos, num, __ctx);
     }
 
@@ -587,7 +582,7 @@ public sealed class FileServerPrxHelper : Ice.ObjectPrxHelperBase, FileServerPrx
 
     public void getFileInfoSeq_async(AMI_FileServer_getFileInfoSeq __cb, int partition, Ice.Context __ctx)
     {
-        __checkTwowayOnly("FileServer");
+        __checkTwowayOnly("getFileInfoSeq");
         __cb.__invoke(this, __cb, partition, __ctx);
     }
     
@@ -750,10 +745,9 @@ public sealed class AdminPrxHelper : Ice.ObjectPrxHelperBase, AdminPrx
         int __cnt = 0;
         while(true)
         {
-            Ice._ObjectDel __delBase = null;
             try
             {
-                __delBase = __getDelegate();
+                Ice._ObjectDel __delBase = __getDelegate();
                 _AdminDel __del = (_AdminDel)__delBase;
                 __del.shutdown(__context);
                 return;
@@ -1112,11 +1106,9 @@ public sealed class _FileServerDelD : Ice._ObjectDelD, _FileServerDel
             // and operation of this call.
             if(__servant is FileServer)
             {
-                byte[] __result = default(byte[]);
                 try
                 {
-                    __result = ((_FileServerOperations)__servant).getChecksum(__current);
-                    return __result;
+                    return ((_FileServerOperations)__servant).getChecksum(__current);
                 }
                 catch(Ice.LocalException __ex)
                 {
@@ -1151,11 +1143,9 @@ public sealed class _FileServerDelD : Ice._ObjectDelD, _FileServerDel
             Ice.Object __servant = __direct.servant();
             if(__servant is FileServer)
             {
-                byte[][] __result = default(byte[][]);
                 try
                 {
-                    __result = ((_FileServerOperations)__servant).getChecksumSeq(__current);
-                    return __result;
+                    return ((_FileServerOperations)__servant).getChecksumSeq(__current);
                 }
                 catch(Ice.LocalException __ex)
                 {
@@ -1185,11 +1175,9 @@ public sealed class _FileServerDelD : Ice._ObjectDelD, _FileServerDel
             Ice.Object __servant = __direct.servant();
             if(__servant is FileServer)
             {
-                byte[] __result = default(byte[]);
                 try
                 {
-                    __result = ((_FileServerOperations)__servant).getFileCompressed(path, pos, num, __current);
-                    return __result;
+                    return ((_FileServerOperations)__servant).getFileCompressed(path, pos, num, __current);
                 }
                 catch(Ice.LocalException __ex)
                 {
@@ -1219,11 +1207,9 @@ public sealed class _FileServerDelD : Ice._ObjectDelD, _FileServerDel
             Ice.Object __servant = __direct.servant();
             if(__servant is FileServer)
             {
-                FileInfo[] __result = default(FileInfo[]);
                 try
                 {
-                    __result = ((_FileServerOperations)__servant).getFileInfoSeq(partition, __current);
-                    return __result;
+                    return ((_FileServerOperations)__servant).getFileInfoSeq(partition, __current);
                 }
                 catch(Ice.LocalException __ex)
                 {
