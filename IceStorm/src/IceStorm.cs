@@ -11,7 +11,7 @@ public struct LinkInfo
 
     /// <summary>
     /// Hash and equality use the same three fields, so equal values always hash alike. A null topic
-    /// or name adds nothing, so it hashes like a field that contributes 0.
+    /// or name is skipped and adds nothing to the hash.
     /// </summary>
     public override int GetHashCode()
     {
@@ -100,7 +100,7 @@ public class LinkExists : Ice.UserException
     {
     }
 
-    public LinkExists(string ice_cause) : base(ice_cause)
+    public LinkExists(string message) : base(message)
     {
     }
 
@@ -108,7 +108,7 @@ public class LinkExists : Ice.UserException
     {
     }
 
-    public LinkExists(string ice_cause, System.Exception ice_cause2) : base(ice_cause, ice_cause2)
+    public LinkExists(string message, System.Exception ice_cause) : base(message, ice_cause)
     {
     }
 
@@ -124,24 +124,24 @@ public class LinkExists : Ice.UserException
         return h_;
     }
 
-    public override bool Equals(object obj__)
+    public override bool Equals(object __other)
     {
-        if(obj__ == null)
+        if(__other == null)
         {
             return false;
         }
-        if(object.ReferenceEquals(this, obj__))
+        if(object.ReferenceEquals(this, __other))
         {
             return true;
         }
         // An object of any other type throws ArgumentException instead of returning false, so
         // these exceptions should not share a collection with unrelated objects.
-        if(!(obj__ is LinkExists))
+        if(!(__other is LinkExists))
         {
-            throw new System.ArgumentException("expected argument of type `" + "LinkExists" + "'", "__other");
+            throw new System.ArgumentException("expected argument of type `LinkExists'", "__other");
         }
 
-        LinkExists o__ = (LinkExists)obj__;
+        LinkExists o__ = (LinkExists)__other;
         if(!(name == null ? o__.name == null : name.Equals(o__.name)))
         {
             return false;
@@ -218,7 +218,7 @@ public class NoSuchLink : Ice.UserException
     {
     }
 
-    public NoSuchLink(string ice_cause) : base(ice_cause)
+    public NoSuchLink(string message) : base(message)
     {
     }
 
@@ -226,7 +226,7 @@ public class NoSuchLink : Ice.UserException
     {
     }
 
-    public NoSuchLink(string ice_cause, System.Exception ice_cause2) : base(ice_cause, ice_cause2)
+    public NoSuchLink(string message, System.Exception ice_cause) : base(message, ice_cause)
     {
     }
 
@@ -242,22 +242,22 @@ public class NoSuchLink : Ice.UserException
         return h_;
     }
 
-    public override bool Equals(object obj__)
+    public override bool Equals(object __other)
     {
-        if(obj__ == null)
+        if(__other == null)
         {
             return false;
         }
-        if(object.ReferenceEquals(this, obj__))
+        if(object.ReferenceEquals(this, __other))
         {
             return true;
         }
-        if(!(obj__ is NoSuchLink))
+        if(!(__other is NoSuchLink))
         {
-            throw new System.ArgumentException("expected argument of type `" + "NoSuchLink" + "'", "__other");
+            throw new System.ArgumentException("expected argument of type `NoSuchLink'", "__other");
         }
 
-        NoSuchLink o__ = (NoSuchLink)obj__;
+        NoSuchLink o__ = (NoSuchLink)__other;
         if(!(name == null ? o__.name == null : name.Equals(o__.name)))
         {
             return false;
@@ -328,7 +328,7 @@ public class TopicExists : Ice.UserException
     {
     }
 
-    public TopicExists(string ice_cause) : base(ice_cause)
+    public TopicExists(string message) : base(message)
     {
     }
 
@@ -336,7 +336,7 @@ public class TopicExists : Ice.UserException
     {
     }
 
-    public TopicExists(string ice_cause, System.Exception ice_cause2) : base(ice_cause, ice_cause2)
+    public TopicExists(string message, System.Exception ice_cause) : base(message, ice_cause)
     {
     }
 
@@ -352,22 +352,22 @@ public class TopicExists : Ice.UserException
         return h_;
     }
 
-    public override bool Equals(object obj__)
+    public override bool Equals(object __other)
     {
-        if(obj__ == null)
+        if(__other == null)
         {
             return false;
         }
-        if(object.ReferenceEquals(this, obj__))
+        if(object.ReferenceEquals(this, __other))
         {
             return true;
         }
-        if(!(obj__ is TopicExists))
+        if(!(__other is TopicExists))
         {
-            throw new System.ArgumentException("expected argument of type `" + "TopicExists" + "'", "__other");
+            throw new System.ArgumentException("expected argument of type `TopicExists'", "__other");
         }
 
-        TopicExists o__ = (TopicExists)obj__;
+        TopicExists o__ = (TopicExists)__other;
         if(!(name == null ? o__.name == null : name.Equals(o__.name)))
         {
             return false;
@@ -438,7 +438,7 @@ public class NoSuchTopic : Ice.UserException
     {
     }
 
-    public NoSuchTopic(string ice_cause) : base(ice_cause)
+    public NoSuchTopic(string message) : base(message)
     {
     }
 
@@ -446,7 +446,7 @@ public class NoSuchTopic : Ice.UserException
     {
     }
 
-    public NoSuchTopic(string ice_cause, System.Exception ice_cause2) : base(ice_cause, ice_cause2)
+    public NoSuchTopic(string message, System.Exception ice_cause) : base(message, ice_cause)
     {
     }
 
@@ -462,22 +462,22 @@ public class NoSuchTopic : Ice.UserException
         return h_;
     }
 
-    public override bool Equals(object obj__)
+    public override bool Equals(object __other)
     {
-        if(obj__ == null)
+        if(__other == null)
         {
             return false;
         }
-        if(object.ReferenceEquals(this, obj__))
+        if(object.ReferenceEquals(this, __other))
         {
             return true;
         }
-        if(!(obj__ is NoSuchTopic))
+        if(!(__other is NoSuchTopic))
         {
-            throw new System.ArgumentException("expected argument of type `" + "NoSuchTopic" + "'", "__other");
+            throw new System.ArgumentException("expected argument of type `NoSuchTopic'", "__other");
         }
 
-        NoSuchTopic o__ = (NoSuchTopic)obj__;
+        NoSuchTopic o__ = (NoSuchTopic)__other;
         if(!(name == null ? o__.name == null : name.Equals(o__.name)))
         {
             return false;
