@@ -1,4 +1,4 @@
-// The one short example: a server communicator hosts the library user's own servants and the
+// A short example: a server communicator hosts the library user's own servants and the
 // stand-in servers; a second communicator calls them over TCP and prints what comes back.
 // Usage: dotnet run --project example [HOST [PORT]]   (default 127.0.0.1 and a free port)
 using System;

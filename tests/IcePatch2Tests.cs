@@ -10,7 +10,7 @@ using FileInfo = IcePatch2.FileInfo;
 
 namespace Tests;
 
-// The IcePatch2 jobs against the stand-in file server, over files the test writes in a temp dir.
+// The IcePatch2 operations against the stand-in file server, over files the test writes in a temp dir.
 // Each [Theory] runs once over TCP (a second communicator) and once collocated.
 public class IcePatch2Tests
 {

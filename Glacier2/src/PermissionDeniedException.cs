@@ -94,8 +94,8 @@ namespace Glacier2
 
         public override void __read(IceInternal.BasicStream is__, bool rid__)
         {
-            // rid__ says whether the caller has already consumed the type id; if not, it is read
-            // and discarded here.
+            // rid__ says whether the type id is still in the stream; if so, it is read and
+            // discarded here.
             if(rid__)
             {
                 is__.readString();

@@ -45,7 +45,7 @@ public class ApplicationDescriptor : Ice.ObjectImpl
 }
 
 /// <summary>
-/// Proxy of a ApplicationDescriptor object; no operations of its own.
+/// Proxy of an ApplicationDescriptor object; no operations of its own.
 /// </summary>
 public interface ApplicationDescriptorPrx : Ice.ObjectPrx
 {

@@ -340,8 +340,8 @@ namespace IcePack
                     throw new Ice.UnknownUserException();
                 }
                 // The reply has already arrived at this point. A decoding failure is wrapped in
-                // NonRepeatable so Ice's retry logic does not resend a request that the server
-                // already handled.
+                // NonRepeatable to mark that the server already handled the request; the proxy
+                // decides whether that still allows a retry.
                 try
                 {
                     string __ret = __is.readString();
@@ -714,8 +714,6 @@ namespace IcePack
                 }
                 try
                 {
-                    // A fresh instance is filled from the reply rather than returned as a shared
-                    // value.
                     ObjectDescriptor __ret = new ObjectDescriptor();
                     __ret.__read(__is);
                     return __ret;

@@ -343,8 +343,7 @@ public abstract class _AdminDisp : Ice.ObjectImpl, Admin, _AdminOperations, _Adm
         // reply stream is used.
         IceInternal.BasicStream __os = __inS.ostr();
         string[] __ret = __obj.getAllApplicationNames(__current);
-        // The null case depends on writeStringSeq, which is not shown here, and is not handled by
-        // this helper.
+        // A null result is left to writeStringSeq; this helper does not handle it.
         __os.writeStringSeq(__ret);
         return IceInternal.DispatchStatus.DispatchOK;
     }
@@ -829,8 +828,7 @@ public abstract class _AdminDisp : Ice.ObjectImpl, Admin, _AdminOperations, _Adm
         try
         {
             ObjectDescriptor __ret = __obj.getObjectDescriptor(id_, __current);
-            // The descriptor writes itself straight to the reply. If the servant returns null,
-            // this line throws outside the try and the exception is not caught here.
+            // The descriptor is a struct and writes itself straight to the reply.
             __ret.__write(__os);
             return IceInternal.DispatchStatus.DispatchOK;
         }
@@ -984,9 +982,10 @@ public abstract class _AdminDisp : Ice.ObjectImpl, Admin, _AdminOperations, _Adm
     }
 
     /// <summary>
-    /// Operation names indexed by __dispatch. The array must stay sorted in ordinal order because
-    /// non-Mono runtimes find entries by binary search. Each index must also equal its case label
-    /// in the switch below. Adding an operation in the middle shifts every case label after it.
+    /// Operation names indexed by __dispatch. The array must stay sorted under the invariant
+    /// comparer because non-Mono runtimes find entries by binary search. Each index must also equal
+    /// its case label in the switch below. Adding an operation in the middle shifts every case label
+    /// after it.
     /// </summary>
     private static string[] __all =
     {

@@ -244,8 +244,7 @@ namespace IceStorm
             else
             {
                 __os.writeSize(___ret.Length);
-                // Elements are written after the size, one by one; a null element would throw here
-                // because __write is called on it.
+                // Elements are written after the size, one by one.
                 for(int ___i0 = 0; ___i0 < ___ret.Length; ___i0++)
                 {
                     ___ret[___i0].__write(__os);

@@ -21,8 +21,8 @@ namespace Services
                     ex.name = name;
                     throw ex;
                 }
-                // A topic is named after the manager's identity so that two managers on one adapter
-                // don't clash.
+                // A topic's identity takes the manager's identity name as its category, so that two
+                // managers on one adapter don't clash.
                 TopicI topic = new TopicI(this, name, __current.adapter);
                 Ice.Identity id = new Ice.Identity(name, __current.id.name);
                 topic.proxy = IceStorm.TopicPrxHelper.uncheckedCast(__current.adapter.add(topic, id));
